@@ -31,7 +31,7 @@ namespace Monitoring_Web_Site
                 XmlNodeList xmlTopCollection = xmlDoc.SelectNodes("ClientMonitoring/*");
                 foreach (XmlNode xmlTopNode in xmlTopCollection)
                 {
-                    XmlNode xmlItem = xmlTopNode.SelectSingleNode("Nick");
+                    XmlNode xmlItem = xmlTopNode.SelectSingleNode("@Nick");
                     usersList.Add(xmlItem.InnerText);
                 }
 
@@ -59,7 +59,7 @@ namespace Monitoring_Web_Site
         {
             // Uses the same 14-digit time comparison as the chat page. It also keeps only started
             // launches by the selected nick, and that nick is quoted like the dates and times.
-            XmlDataSource1.XPath = string.Format(@"/ClientMonitoring/LaunchApplication[substring(translate(@Time,'-T:',''),1,14) >= translate(concat({0},'T',{1},':00'),'-T:','') and substring(translate(@Time,'-T:',''),1,14) <= translate(concat({2},'T',{3},':00'),'-T:','') and @Started='true' and @Nick={4}]",
+            XmlDataSource1.XPath = string.Format(@"/ClientMonitoring/LaunchApplication[substring(translate(@Time,'-T:',''),1,14) >= translate(concat({0},'T',{1},':00'),'-T:','') and substring(translate(@Time,'-T:',''),1,14) <= translate(concat({2},'T',{3},':59'),'-T:','') and @Started='true' and @Nick={4}]",
                 XPathLiteral(Date1.Text), XPathLiteral(Time1.Text), XPathLiteral(Date2.Text), XPathLiteral(Time2.Text), XPathLiteral(listUsers.Text));
             // Details belong to the previous selection, so they stay hidden until a row in the new
             // list is chosen.

@@ -37,11 +37,11 @@ namespace Monitoring_Web_Site
         protected void btnFilter_Click(object sender, EventArgs e)
         {
             // Removing '-', 'T' and ':' turns a stored yyyy-MM-ddTHH:mm:ss time into 14 digits,
-            // such as yyyyMMddHHmmss, and drops any fraction after them. The bounds get ':00'
-            // added and are stripped the same way, so both sides compare as equal-length numbers.
-            // The upper bound at 23:59 ends at second 00, so messages later in that minute fall
-            // outside it.
-            XmlDataSource2.XPath = string.Format(@"/History/PublicMessages/Public[substring(translate(@Time,'-T:',''),1,14) >= translate(concat({0},'T',{1},':00'),'-T:','') and substring(translate(@Time,'-T:',''),1,14) <= translate(concat({2},'T',{3},':00'),'-T:','')]",
+            // such as yyyyMMddHHmmss, and drops any fraction after them. The lower bound gets ':00'
+            // and the upper bound ':59' added, both stripped the same way, so both sides compare as
+            // equal-length numbers. The upper bound at 23:59 ends at second 59, so messages later
+            // in that minute fall inside it.
+            XmlDataSource2.XPath = string.Format(@"/History/PublicMessages/Public[substring(translate(@Time,'-T:',''),1,14) >= translate(concat({0},'T',{1},':00'),'-T:','') and substring(translate(@Time,'-T:',''),1,14) <= translate(concat({2},'T',{3},':59'),'-T:','')]",
                 XPathLiteral(Date1.Text), XPathLiteral(Time1.Text), XPathLiteral(Date2.Text), XPathLiteral(Time2.Text));
         }
 
