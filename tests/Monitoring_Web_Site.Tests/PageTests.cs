@@ -66,8 +66,9 @@ namespace Monitoring_Web_Site.Tests
         public void ChatListsMessagesAndFilterKeepsThePeriod()
         {
             string html = site.Page("WebForm17.aspx");
-            Assert.Equal(6, Site.Rows(html, "gvDetails").Count);
-            Assert.Equal(new[] { "-", "dave" }, Site.Rows(html, "gvDetails")[4].Take(2));
+            var rows = Site.Rows(html, "gvDetails");
+            Assert.Equal(6, rows.Count);
+            Assert.Equal(new[] { "-", "dave" }, rows[4].Take(2));
 
             var messages = Column(Filter("WebForm17.aspx", html), "gvDetails", 2);
             Assert.Equal(3, messages.Length);
