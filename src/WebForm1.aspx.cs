@@ -13,8 +13,10 @@ namespace Monitoring_Web_Site
         protected void Page_Load(object sender, EventArgs e)
         {
             // Both sources are pointed at the file on every request, before the existence check.
+            // Under Mono that rebinds the list on each postback, so it takes the last Filter's XPath.
             XmlDataSource1.DataFile = Server.MapPath(".") + "\\Monitoring\\Monitoring.Xml";
             XmlDataSource2.DataFile = Server.MapPath(".") + "\\Monitoring\\Monitoring.Xml";
+            XmlDataSource1.XPath = (string)ViewState["FilterXPath"] ?? XmlDataSource1.XPath;
 
             if (!File.Exists(Server.MapPath(".") + "\\Monitoring\\Monitoring.Xml"))
             {
@@ -61,6 +63,7 @@ namespace Monitoring_Web_Site
             // launches by the selected nick, and that nick is quoted like the dates and times.
             XmlDataSource1.XPath = string.Format(@"/ClientMonitoring/LaunchApplication[substring(translate(@Time,'-T:',''),1,14) >= translate(concat({0},'T',{1},':00'),'-T:','') and substring(translate(@Time,'-T:',''),1,14) <= translate(concat({2},'T',{3},':59'),'-T:','') and @Started='true' and @Nick={4}]",
                 XPathLiteral(Date1.Text), XPathLiteral(Time1.Text), XPathLiteral(Date2.Text), XPathLiteral(Time2.Text), XPathLiteral(listUsers.Text));
+            ViewState["FilterXPath"] = XmlDataSource1.XPath;
             // Details belong to the previous selection, so they stay hidden until a row in the new
             // list is chosen.
             gvDetails.Visible = false;

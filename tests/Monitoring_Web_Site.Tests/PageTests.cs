@@ -56,6 +56,7 @@ namespace Monitoring_Web_Site.Tests
 
             string selected = site.Post("WebForm1.aspx", filtered, ("listUsers", "alice"),
                 ("__EVENTTARGET", "gvApplications"), ("__EVENTARGUMENT", "Select$0"));
+            Assert.Equal(new[] { "H2", "H7" }, Column(selected, "gvApplications", 3));
             var details = Site.Rows(selected, "gvDetails").Select(cells => string.Join(" ", cells));
             Assert.Equal(new[] { "LaunchApplication 2026-08-01 10:00:00", "CloseApplication 2026-08-01 10:30:00" }, details);
 
